@@ -51,7 +51,7 @@ namespace Agilent.Analytical.UIShared
             table.AllowUserToAddRows = false;
             table.AllowUserToDeleteRows = false;
             table.AllowUserToResizeRows = false;
-            table.RowHeadersWidth = 64;
+            table.RowHeadersWidth = 70;
             table.ColumnHeadersHeight = 22;
             table.CellValueChanged += table_CellValueChanged;
             Controls.Add(table);
@@ -143,7 +143,7 @@ namespace Agilent.Analytical.UIShared
 
         private DataGridViewColumn AddColumn(string name, string header)
         {
-            DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn { Name = name, HeaderText = header, Width = 56 };
+            DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn { Name = name, HeaderText = header, Width = 55 };
             column.SortMode = DataGridViewColumnSortMode.NotSortable;
             table.Columns.Add(column);
             return column;
