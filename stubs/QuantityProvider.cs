@@ -107,23 +107,20 @@ namespace Agilent.Analytical.UIShared
         /// <summary>False while an editable registered field holds no number or one outside its range.</summary>
         public bool AreOK()
         {
-            bool ok = true;
             foreach (KeyValuePair<Control, Field> entry in fields)
             {
-                string error = Check(entry.Key, entry.Value);
-                if (Errors != null) Errors.SetError(entry.Key, error ?? string.Empty);
-                ok &= error == null;
+                if (!IsOK(entry.Key, entry.Value)) return false;
             }
-            return ok;
+            return true;
         }
 
-        private string Check(Control control, Field field)
+        private bool IsOK(Control control, Field field)
         {
             SetpointAndActual spact = control as SetpointAndActual;
             Ramp ramp = control as Ramp;
             if (!control.Enabled || (spact != null && !spact.SetpointBox.Enabled) || (ramp != null && ramp.ReadOnly))
             {
-                return null;
+                return true;
             }
             if (ramp != null)
             {
@@ -133,34 +130,25 @@ namespace Agilent.Analytical.UIShared
                     {
                         double cap;
                         if (cell.ReadOnly || cell.OwningColumn == ramp.RunTimes) continue;
-                        double? number = ramp.CellNumber(row.Index, cell.OwningColumn);
                         if (!columnMaximums.TryGetValue(cell.OwningColumn, out cap)) cap = double.MaxValue;
-                        string error = CheckNumber(number, field.Minimum, cap);
-                        if (error != null) return error;
+                        if (!InRange(ramp.CellNumber(row.Index, cell.OwningColumn), field.Minimum, cap)) return false;
                     }
                 }
-                return null;
+                return true;
             }
             double value;
             string text = spact != null ? spact.SetpointBox.Text : control.Text;
             double? parsed = double.TryParse(text, NumberStyles.Float, CultureInfo.CurrentCulture, out value) ? value : (double?)null;
-            double min = field.Minimum, max = field.Maximum;
             if (spact != null)
             {
-                min = Math.Max(min, spact.RangeMinimum);
-                max = Math.Min(max, spact.RangeMaximum);
+                return InRange(parsed, Math.Max(field.Minimum, spact.RangeMinimum), Math.Min(field.Maximum, spact.RangeMaximum));
             }
-            return CheckNumber(parsed, min, max);
+            return InRange(parsed, field.Minimum, field.Maximum);
         }
 
-        private static string CheckNumber(double? number, double min, double max)
+        private static bool InRange(double? number, double min, double max)
         {
-            if (number == null) return "Enter a number.";
-            if (number < min || number > max)
-            {
-                return string.Format(CultureInfo.CurrentCulture, "Enter a number from {0} to {1}.", min, max);
-            }
-            return null;
+            return number >= min && number <= max;
         }
 
         private Field FieldOf(Control control)
