@@ -110,14 +110,10 @@ namespace Agilent.Analytical.UIShared
                 ramp.InitialValue = linkedField.Setpoint;
                 ramp.State = linkedField.SetpointTurnedOn ? OnOffState.On : OnOffState.Off;
             }
+            if (table.Rows.Count > 0) ramp.InitialHoldTime = Number(0, HoldTimes);
             List<RampStep> steps = new List<RampStep>();
-            for (int row = 0; row < table.Rows.Count; row++)
+            for (int row = 1; row < table.Rows.Count; row++)
             {
-                if (row == 0)
-                {
-                    ramp.InitialHoldTime = Number(0, HoldTimes);
-                    continue;
-                }
                 steps.Add(new RampStep { Rate = Number(row, Rates), Value = Number(row, Values), HoldTime = Number(row, HoldTimes) });
             }
             ramp.Ramp = steps.ToArray();
