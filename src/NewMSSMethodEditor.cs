@@ -175,7 +175,7 @@ namespace Agilent.Analytical.GC7890
 
         void spactStopFlowTime_SetpointOnOff(object sender, EventArgs e)
         {
-            if (spactStopFlowTime.SetpointTurnedOn)
+            if (spactStopFlowTime.SetpointTurnedOn && m_Mss != null)
             {
                 // With pressurize (stop flow) on, the tube heats straight away: there is no
                 // initial hold, and the first ramp uses rate 500. The ramp table is then reloaded
@@ -224,9 +224,9 @@ namespace Agilent.Analytical.GC7890
                     {
                         gc_runTime = m_GC.RunTime();
                         // Sum of one desorption cycle. Purge and clean count only when their boxes
-                        // are checked. td_rampTime is the value cached by the last Extract, so it
-                        // is stale until Extract has run. Example: sample 5 + purge 1 + pressurize
-                        // 0.5 + ramp 2 + clean 1 = 9.5 min.
+                        // are checked. The ramp time is read from the table as it stands. Example:
+                        // sample 5 + purge 1 + pressurize 0.5 + ramp 2 + clean 1 = 9.5 min.
+                        td_rampTime = Utility.TotalRampTime(tubeRamp.ReadWSDLRamps());
                         td_cycleTime = spactSamplingTime.Setpoint +
                                         (cB_Purge.Checked ? spactPurgingTime.Setpoint : 0) +
                                         spactStopFlowTime.Setpoint + //presurize time
@@ -293,9 +293,10 @@ namespace Agilent.Analytical.GC7890
 
                     MSSInfo theMSS = m_GC.ContextualMethod.configuration.GCConfiguration.Fixed.MSS;
                     MSSMethod theMssMethod = (m_Mss != null) ? m_Mss.Method : null;
-                    // Fills in missing method parts. If m_Mss is null, the new method exists only
-                    // in this local variable.
+                    // Fills in missing method parts. A station without a method is given the new
+                    // one; if m_Mss is null, it exists only in this local variable.
                     SetDefaultSetpoints(ref theMssMethod);
+                    if (m_Mss != null) m_Mss.Method = theMssMethod;
 
                     if (theMSS == null)
                     {
@@ -561,6 +562,7 @@ namespace Agilent.Analytical.GC7890
                     datum.EnableLeakDetection = cB_Leak.Checked;
                     datum.EnablePressurize = spactStopFlowTime.SetpointTurnedOn;        // spec says SR IMS system requires this be turned on
                     datum.EnableClean = cB_Clean.Checked;
+                    m_GC.ContextualMethod.supplement.overlappedInjectionMode = MethodSupplement.OverlappedInjectionMode.off;
                 }
                 else if (datum.OperationMode == MSSOperationModeEnum.CONDITION)
                 {
@@ -572,6 +574,7 @@ namespace Agilent.Analytical.GC7890
                     datum.ConditionFlow = spactConditionFlow.Setpoint;
                     datum.ConditionTime = spactConditionTime.Setpoint;
                     datum.ConditionTemp = spactConditionTube.Setpoint;
+                    m_GC.ContextualMethod.supplement.overlappedInjectionMode = MethodSupplement.OverlappedInjectionMode.off;
                 }
 
                 // Stage values are written in every mode, even when that stage is disabled, so the
@@ -595,7 +598,7 @@ namespace Agilent.Analytical.GC7890
                 datum.TubeState = (spactTubeTemp.SetpointTurnedOn) ? OnOffState.On : OnOffState.Off;
                 datum.TubeTemp = tubeRamp.ReadWSDLRamps();
 
-                // Cached for the cycle-time check in ValidateChildren.
+                // The ramp's length; ValidateChildren reads it afresh from the table.
                 td_rampTime = Utility.TotalRampTime(datum.TubeTemp);
             }
             else   // Basic
@@ -649,7 +652,7 @@ namespace Agilent.Analytical.GC7890
                 datum.TubeState = (spactTubeTemp.SetpointTurnedOn) ? OnOffState.On : OnOffState.Off;
                 datum.TubeTemp = tubeRamp.ReadWSDLRamps();
 
-                // Cached for the cycle-time check in ValidateChildren.
+                // The ramp's length; ValidateChildren reads it afresh from the table.
                 td_rampTime = Utility.TotalRampTime(datum.TubeTemp);
 			}
 		}
@@ -843,7 +846,7 @@ namespace Agilent.Analytical.GC7890
         private void checkEnableOverlappedDesorbing_CheckedChanged(object sender, EventArgs e)
         {
             // save old setting for in case mode change back and forward
-            if ((MSSOperationModeEnum)cboMode.SelectedValue == MSSOperationModeEnum.ONLINE)
+            if (MSSOperationModeEnum.ONLINE.Equals(cboMode.SelectedValue))
             {
                 // Remember the choice only while in ONLINE, so forced changes in other modes do
                 // not overwrite it.
@@ -887,7 +890,7 @@ namespace Agilent.Analytical.GC7890
         private void cB_Leak_CheckedChanged(object sender, EventArgs e)
         {
             // save old settting for in case mode change back and forward
-            if ((MSSOperationModeEnum)cboMode.SelectedValue != MSSOperationModeEnum.CONDITION)
+            if (!MSSOperationModeEnum.CONDITION.Equals(cboMode.SelectedValue))
             {
                 // CONDITION forces leak off, so changes made there are not remembered.
                 b_leakEnalbedInOnline = cB_Leak.Checked;

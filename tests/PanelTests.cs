@@ -118,6 +118,24 @@ public class PanelTests
         Assert.True(Find<Label>("lblMSSNotPresent").Visible);
         Assert.False(Find<Label>("lblMSSName").Visible);
         Assert.Equal("_Sample Station", panel.Label);
+        // With nothing behind them, the boxes still take a click.
+        Check("cB_Leak", true);
+        Check("checkEnableOverlappedDesorbing", true);
+        Field("spactStopFlowTime").SetpointTurnedOn = false;
+        Field("spactStopFlowTime").SetpointTurnedOn = true;
+    }
+
+    [Fact]
+    public void LoadStationWithoutMethodGivesItTheDefaultMethod()
+    {
+        gc = new GasChromatograph(MINISampleStation.ENHANCED_ONESTAGE_TD, 30, 20);
+        gc.MSS.Method = null;
+        panel = new NewMSSMethodEditor { theMethodEditor = new MethodEditor(), GC = gc };
+        Field("spactStopFlowTime").SetpointTurnedOn = true;
+        Type("spactPurgingFlow", "45");
+        panel.Extract();
+        Assert.Equal(45, Method.PurgeFlow);
+        Assert.False(gc.MSS.Method.DeterminesReadiness);
     }
 
     [Fact]
@@ -265,9 +283,12 @@ public class PanelTests
     {
         JoinEnhanced();
         Check("cB_Leak", true);
+        Check("checkEnableOverlappedDesorbing", true);
+        panel.Extract();
         Mode(MSSOperationModeEnum.OFFLINE);
         panel.Extract();
         Assert.Equal(MSSOperationModeEnum.OFFLINE, Method.OperationMode);
+        Assert.Equal(MethodSupplement.OverlappedInjectionMode.off, Supplement.overlappedInjectionMode);
         Assert.False(Method.EnableSample);
         Assert.True(Method.EnablePurge);
         Assert.True(Method.EnableLeakDetection);
@@ -323,14 +344,12 @@ public class PanelTests
     {
         // Cycle: sample 5 + purge 1 + pressurize 0.5 + ramp 4 + clean 1 = 11.5 min.
         JoinEnhanced(runTime: 13.5);
-        panel.Extract();
         Check("checkEnableOverlappedDesorbing", true);
         Assert.True(panel.ValidateChildren());
         Assert.True(Find<CheckBox>("checkEnableOverlappedDesorbing").Checked);
 
         Find<RadioButton>("radioOverlapTimeBefore").Checked = true;
         Type("textOverlapDelayBefore", "2");
-        panel.Extract();
         bool warned = false;
         Timer closer = new Timer { Interval = 200 };
         closer.Tick += delegate
